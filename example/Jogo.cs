@@ -14,7 +14,7 @@ public class Jogo
         jogador.corpão = new Rigidbody2D();
         jogador.sprite = new SpriteRenderer();
         jogador.bgSFX = new AudioSource();
-        câmera.Jui3 = jogador.transform;
+        câmera.alvo = jogador.transform;
         scripts = new MonoBehaviour[] { jogador, câmera, new NewBehaviourScript() };
         Enviar("Start");
     }

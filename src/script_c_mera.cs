@@ -3,7 +3,7 @@ using UnityEngine;
 public class script_câmera : MonoBehaviour
 {
     public float distanciaZ = 10f;
-    public Transform Jui3;
+    public Transform alvo;
     // Start is called before the first frame update
     void Start()
     {
@@ -15,6 +15,6 @@ public class script_câmera : MonoBehaviour
     {
         // Keeps the camera 3 units right of and above the target; z is fixed by distanciaZ rather
         // than copied from the target.
-        transform.position = new Vector3 (Jui3.position.x + 3f, Jui3.position.y+3f, distanciaZ);
+        transform.position = new Vector3 (alvo.position.x + 3f, alvo.position.y+3f, distanciaZ);
     }
 }
