@@ -45,6 +45,6 @@ public class ScriptTests
     {
         Frames("RRRRRJ.");
         Vector3 jogador = jogo.jogador.transform.position;
-        Assert.Equal(new Vector3(jogador.x + 3f, jogador.y + 3f, 10f), jogo.câmera.transform.position);
+        Assert.Equal(new Vector3(jogador.x + 3f, jogador.y + 3f, jogo.câmera.distanciaZ), jogo.câmera.transform.position);
     }
 }
